@@ -78,6 +78,10 @@ public class SddWrapperTests : IDisposable
         var file = Path.Combine(m_root, "folders.txt");
         Assert.Equal(0, Run(server, "/folders", "/out:" + file).ExitCode);
         Assert.Equal("Laser,Punch", File.ReadAllText(file));
+
+        var colonFile = Path.Combine(m_root, "C:folders.txt");
+        Assert.Equal((0, ""), Run(server, "/folders", "/out:" + colonFile));
+        Assert.Equal("Laser,Punch", File.ReadAllText(colonFile));
     }
 
     private string NcDirectory()

@@ -33,7 +33,7 @@ namespace SddWrapper
 
                 if (args.Length == 2)
                 {
-                    var cfg = args[1].Split(new char[] { ':' });
+                    var cfg = args[1].Split(new char[] { ':' }, 2);
                     if ((cfg != null) && (cfg.Length == 2) &&
                         (String.Compare(cfg[0], "/out", true) == 0) &&
                         (!String.IsNullOrEmpty(cfg[1])))
