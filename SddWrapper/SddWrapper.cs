@@ -139,16 +139,16 @@ namespace SddWrapper
 
         static void CheckStatus()
         {
-            using (var madlib = new SddPluginManaged())
+            using (var plugin = new SddPluginManaged())
             {
-                if (madlib.CheckStatus())
+                if (plugin.CheckStatus())
                 {
                     var info = String.Join(Environment.NewLine, new string[] {
                             "",
                             "Connected to SDDJ server.",
                             "",
-                            "    Server Name: " + madlib.SddServerName,
-                            "    SDD Version: " + madlib.SddVersionString,
+                            "    Server Name: " + plugin.SddServerName,
+                            "    SDD Version: " + plugin.SddVersionString,
                             ""
                         });
 
@@ -162,14 +162,14 @@ namespace SddWrapper
 
         static void GetFolders(string outputFile)
         {
-            using (var madlib = new SddPluginManaged())
+            using (var plugin = new SddPluginManaged())
             {
-                if (!madlib.CheckStatus())
+                if (!plugin.CheckStatus())
                 {
                     throw new Exception("Failed to connect to SDDJ server.");
                 }
 
-                var folders = madlib.GetSDDFolders();
+                var folders = plugin.GetSDDFolders();
                 var str = String.Join(",", folders);
 
                 if (String.IsNullOrEmpty(outputFile))
@@ -234,22 +234,22 @@ namespace SddWrapper
             request.SheetInfo.SDDFolderName = targetSDDFolder;
             request.BatchMode = true;
 
-            using (var madlib = new SddPluginManaged())
+            using (var plugin = new SddPluginManaged())
             {
-                if (!madlib.CheckStatus())
+                if (!plugin.CheckStatus())
                 {
                     Directory.Delete(tempDir, true);
                     throw new Exception("Failed to connect to SDDJ server.");
                 }
 
-                var count = madlib.GetSDDFolders().Where(s => String.Compare(s, targetSDDFolder, true) == 0).Count();
+                var count = plugin.GetSDDFolders().Where(s => String.Compare(s, targetSDDFolder, true) == 0).Count();
                 if (count == 0)
                 {
                     Directory.Delete(tempDir, true);
                     throw new Exception("SDD folder does not exist.");
                 }
 
-                var result = madlib.ProcessRequest(request);
+                var result = plugin.ProcessRequest(request);
                 if (result != 0)
                 {
                     Directory.Delete(tempDir, true);
